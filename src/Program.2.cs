@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Text;
 using System.Data.SqlClient;
 
 namespace MiveTor
@@ -1154,6 +1155,48 @@ namespace MiveTor
 				// A failure part way through leaves HPLDB with whatever scripts had already run.
 				// Nothing here rolls it back.
 				MessageToShow = "Database restoration failed.";
+			}
+		}
+
+		//Runs a DBScript text batch by batch, split at the separator line as UpgradeDatabase splits.
+		private static void ExecuteChunkByChunk(string script, SqlCommand command)
+		{
+			foreach (string strText in script.Split(new string[] { "GO /* Run upto this */" }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				command.CommandText = strText;
+				command.ExecuteNonQuery();
+			}
+		}
+
+		//Runs the rest of a backup file one batch at a time: the lines before each separator line,
+		//then what is left at the end of the file. A batch of white space alone is not sent.
+		private static void ExecuteChunkByChunk(StreamReader reader, SqlCommand command)
+		{
+			StringBuilder chunk = new StringBuilder();
+			string line;
+			do
+			{
+				line = reader.ReadLine();
+				if (line != null && line != "GO /* Run upto this */")
+					chunk.AppendLine(line);
+				else if (chunk.ToString().Trim() != "")
+				{
+					command.CommandText = chunk.ToString();
+					command.ExecuteNonQuery();
+					chunk.Clear();
+				}
+			} while (line != null);
+		}
+
+		//Delete existing database (if exists). The pools are cleared first, since a pooled
+		//connection may still sit inside HPLDB.
+		private static void DeleteDatabase()
+		{
+			SqlConnection.ClearAllPools();
+			using (SqlConnection connection = new SqlConnection(DBConnenctionString))
+			{
+				connection.Open();
+				new SqlCommand("DROP DATABASE IF EXISTS HPLDB;", connection).ExecuteNonQuery();
 			}
 		}
 	}

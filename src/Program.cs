@@ -1,11 +1,33 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Configuration;
 
 namespace MiveTor
 {
     static partial class Program
     {
+        // The outcome of the job that ran, shown by Main when it holds text.
+        private static string MessageToShow = "";
+        // The server that holds HPLDB, from the HPLDB connection string in App.config.
+        private static string DBConnenctionString = ConfigurationManager.ConnectionStrings["HPLDB"].ConnectionString;
+
+        /// <summary>
+        /// The start: the first argument picks the job, upgrade or restore.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            string option = args.Length > 0 ? args[0] : "";
+            if (option == "upgrade")
+                UpgradeDatabase();
+            else if (option == "restore")
+                RestoreDatabase();
+            else
+                MessageToShow = "Usage: MiveTor.exe upgrade | restore";
+            if (MessageToShow != "")
+                MessageBox.Show(MessageToShow, "Holiday Manager");
+        }
 
         /// <summary>
         /// Brings the HPLDB database from its stored schema version up to 26.0. It reports the
@@ -2623,6 +2645,25 @@ namespace MiveTor
                 // failed or how many batches had already been applied.
                 MessageToShow = "Database upgradation failed.";
             }
+        }
+
+        //Fix the V16.0 primary key error: version 16 as first released left tblBandPrices without
+        //its primary key, so add it where the table has none.
+        private static void FixPkErrorOfv16(SqlCommand sqlCmd)
+        {
+            sqlCmd.CommandText = "Select COUNT(*) from INFORMATION_SCHEMA.TABLE_CONSTRAINTS Where TABLE_NAME='tblBandPrices' And CONSTRAINT_TYPE='PRIMARY KEY'";
+            if (Convert.ToInt32(sqlCmd.ExecuteScalar()) == 0)
+            {
+                sqlCmd.CommandText = "ALTER TABLE tblBandPrices ADD CONSTRAINT PK_tblBandPrices PRIMARY KEY (BandName);";
+                sqlCmd.ExecuteNonQuery();
+            }
+        }
+
+        //Fix the V19.0 band prices error: version 19 as released left band prices with no price.
+        private static void FixBandPricesErrorByV19(SqlCommand sqlCmd)
+        {
+            sqlCmd.CommandText = "UPDATE tblBandPrices SET Price = 0 WHERE Price IS NULL;";
+            sqlCmd.ExecuteNonQuery();
         }
     }
 }
