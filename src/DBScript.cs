@@ -3,11 +3,11 @@ namespace MiveTor
     // The schema scripts that UpgradeDatabase and RestoreDatabase run: one constant for each
     // part of each schema version, empty where that version has no such part. Every batch ends
     // with a line that is exactly "GO /* Run upto this */", the separator on which the jobs split
-    // a script into batches. The SQL is plain enough for SQL Server and MariaDB alike.
+    // a script into batches; CREATE_DB alone is run whole, as one batch, and has none. The SQL is
+    // plain enough for SQL Server and MariaDB alike.
     static class DBScript
     {
-        public const string CREATE_DB =
-            "CREATE DATABASE HPLDB;\nGO /* Run upto this */\n";
+        public const string CREATE_DB = "CREATE DATABASE HPLDB;";
         public const string CREATE_TABLE_V1 =
             "CREATE TABLE tblSystemSetups (SystemKeyName nvarchar(50) NOT NULL, SystemKeyValue nvarchar(255) NULL);\nGO /* Run upto this */\n" +
             "CREATE TABLE tblBandPrices (BandName nvarchar(50) NOT NULL, Price decimal(18,2) NULL);\nGO /* Run upto this */\n";
