@@ -1,0 +1,3 @@
+/*DBVERSION27*/
+INSERT INTO tblSystemSetups (SystemKeyName, SystemKeyValue) VALUES ('DATABASE_VERSION', '27.0');
+GO /* Run upto this */
