@@ -19,13 +19,13 @@ namespace MiveTor.Tests
     static class Jobs
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static;
-        static readonly Assembly Program = Assembly.Load("MiveTor");
+        static readonly Type Program = Assembly.Load("MiveTor").GetType("MiveTor.Program");
         static readonly string Server = ConfigurationManager.ConnectionStrings["HPLDB"].ConnectionString;
 
-        static FieldInfo Field(string name) => Program.GetType("MiveTor.Program").GetField(name, Private);
+        static FieldInfo Field(string name) => Program.GetField(name, Private);
 
         public static void Run(string method, params object[] args) =>
-            Program.GetType("MiveTor.Program").GetMethod(method, Private).Invoke(null, args);
+            Program.GetMethod(method, Private).Invoke(null, args);
 
         public static string Message
         {
@@ -52,9 +52,8 @@ namespace MiveTor.Tests
         {
             DropDatabase();
             Execute(null, "CREATE DATABASE HPLDB;");
-            string tables = (string)Program.GetType("MiveTor.DBScript").GetField("CREATE_TABLE_V1").GetValue(null);
+            string tables = (string)Program.Assembly.GetType("MiveTor.DBScript").GetField("CREATE_TABLE_V1").GetValue(null);
             Execute("HPLDB", tables.Split(new[] { "GO /* Run upto this */" }, StringSplitOptions.RemoveEmptyEntries)
-                .Where(batch => batch.Trim() != "")
                 .Concat(new[] { "INSERT INTO tblBandPrices (BandName, Price) VALUES ('Low', NULL), ('High', 80.00);" })
                 .Concat(statements).ToArray());
         }
