@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -88,29 +89,35 @@ namespace MiveTor.Tests
 
         // Answers the dialogs that a job opens, in order, from another thread: a step that is a
         // path is typed into the file dialog's "File name:" box; any other step is the button to
-        // click. Each step waits for its window to close before the next.
-        public static Task Answer(params string[] steps) => Task.Run(() =>
+        // click. A closed dialog's windows stay mapped until the next dialog opens, so only windows
+        // that were not there before count.
+        public static Task Answer(params string[] steps)
         {
-            foreach (string step in steps)
+            var seen = new HashSet<string>(Xdotool("search --onlyvisible --name .").Split('\n'));
+            return Task.Run(() =>
             {
-                string name = "\"^" + (step.StartsWith("/") ? "File name:" : step) + "$\"";
-                string window = Xdotool("search --sync --onlyvisible --name " + name).Split('\n')[0];
-                if (window == "")
-                    throw new TimeoutException("no window " + name);
-                Xdotool("mousemove --window " + window + " 3 3");
-                // A window just shown loses the keys sent before it takes them.
-                Thread.Sleep(1000);
-                if (step.StartsWith("/"))
+                foreach (string step in steps)
                 {
-                    Xdotool("type --delay 20 " + step);
-                    Xdotool("key Return");
+                    string name = "\"^" + (step.StartsWith("/") ? "File name:" : step) + "$\"";
+                    string window = null;
+                    for (int i = 0; i < 1200 && window == null; i++, Thread.Sleep(100))
+                        window = Xdotool("search --onlyvisible --name " + name).Split('\n').FirstOrDefault(id => id != "" && seen.Add(id));
+                    if (window == null)
+                        throw new TimeoutException("no window " + name);
+                    // A window just shown may still move, and loses the keys sent before it takes them.
+                    Thread.Sleep(1000);
+                    Xdotool("mousemove --window " + window + " 3 3");
+                    Thread.Sleep(500);
+                    if (step.StartsWith("/"))
+                    {
+                        Xdotool("type --delay 20 " + step);
+                        Xdotool("key Return");
+                    }
+                    else
+                        Xdotool("click 1");
                 }
-                else
-                    Xdotool("click 1");
-                for (int i = 0; i < 100 && Xdotool("search --onlyvisible --name " + name).Split('\n').Contains(window); i++)
-                    Thread.Sleep(100);
-            }
-        });
+            });
+        }
 
         static string Xdotool(string arguments)
         {
