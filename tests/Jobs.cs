@@ -59,7 +59,7 @@ namespace MiveTor.Tests
                 .Concat(statements).ToArray());
         }
 
-        static void Execute(string database, params string[] batches)
+        public static void Execute(string database, params string[] batches)
         {
             using (var connection = new SqlConnection(Server))
             {

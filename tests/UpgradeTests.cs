@@ -22,7 +22,7 @@ namespace MiveTor.Tests
             Assert.Equal("0.00", Jobs.Query(LowPrice));
             Assert.Equal("80.00", Jobs.Query(HighPrice));
 
-            Jobs.Query("UPDATE tblBandPrices SET Price = NULL WHERE BandName = 'Low'");
+            Jobs.Execute("HPLDB", "UPDATE tblBandPrices SET Price = NULL WHERE BandName = 'Low';");
             Jobs.Run("UpgradeDatabase");
             Assert.Equal("Database already upgraded.", Jobs.Message);
             Assert.Equal("26.0", Jobs.Version);
