@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace MiveTor
 {
@@ -30,6 +32,7 @@ namespace MiveTor
 			bool existsSQLEngine;
 			bool existsHPLDB;
 			SqlConnection connection = null;
+			StreamReader reader = null;
 			try
 			{
 				// This probe connection only tests reachability and is closed in the finally
@@ -82,6 +85,12 @@ namespace MiveTor
 					if (System.Windows.Forms.MessageBox.Show("This will replace your existing data, are you sure?",
 						"Holiday Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
+						//Keep the existing database when the file's first line matches no version case below.
+						if (!Regex.IsMatch(File.ReadLines(fileName).FirstOrDefault() ?? "", @"^/\*DBVERSION([1-9]|1[0-9]|2[0-6])\*/$"))
+						{
+							MessageToShow = "Error reading database version from backup file.";
+							return;
+						}
 						//Delete existing database (if exists).
 						DeleteDatabase();
                     }
@@ -101,7 +110,7 @@ namespace MiveTor
 				// The first ReadLine consumes the version marker. The reader is then passed on
 				// positioned at the data, so the marker line is never executed as SQL. On an empty
 				// file ReadLine returns null, which matches no case and lands in default.
-				StreamReader reader = new StreamReader(fileName);
+				reader = new StreamReader(fileName);
 				string line = reader.ReadLine();
 				connection = new SqlConnection(DBConnenctionString);
 				connection.Open();
@@ -116,8 +125,8 @@ namespace MiveTor
 				// version, loads the backup rows into it, then applies every later TABLE_Vn and
 				// DATA_Vn pair in ascending order. The backup rows therefore always meet the table
 				// layout they were written for, and later DATA_Vn scripts migrate them forward. A
-				// new schema version needs a new case here and a new pair appended to every
-				// earlier case.
+				// new schema version needs a new case here, a new pair appended to every earlier
+				// case, and its number in the marker check before DeleteDatabase.
 				switch (line)
                 {
 					case "/*DBVERSION1*/":
@@ -1155,6 +1164,12 @@ namespace MiveTor
 				// A failure part way through leaves HPLDB with whatever scripts had already run.
 				// Nothing here rolls it back.
 				MessageToShow = "Database restoration failed.";
+			}
+			finally
+			{
+				// The backup file and the restore connection are released on every path.
+				reader?.Dispose();
+				connection?.Close();
 			}
 		}
 

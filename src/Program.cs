@@ -2645,6 +2645,11 @@ namespace MiveTor
                 // failed or how many batches had already been applied.
                 MessageToShow = "Database upgradation failed.";
             }
+            finally
+            {
+                // The connection goes back to the pool on every path, the early returns included.
+                Cn?.Close();
+            }
         }
 
         //Fix the V16.0 primary key error: version 16 as first released left tblBandPrices without

@@ -50,6 +50,15 @@ namespace MiveTor.Tests
             Jobs.Run("RestoreDatabase");
             answers.Wait();
             Assert.Equal("Error reading database version from backup file.", Jobs.Message);
+
+            // An existing HPLDB is kept as it was, though the user agreed to its replacement.
+            Jobs.Database("INSERT INTO tblSystemSetups (SystemKeyName, SystemKeyValue) VALUES ('DATABASE_VERSION', '25.0');");
+            answers = Jobs.Answer(Jobs.Data("backup-v27.sql"), "Yes");
+            Jobs.Run("RestoreDatabase");
+            answers.Wait();
+            Assert.Equal("Error reading database version from backup file.", Jobs.Message);
+            Assert.Equal("25.0", Jobs.Version);
+            Assert.Equal("80.00", Jobs.Query("SELECT Price FROM tblBandPrices WHERE BandName = 'High'"));
         }
 
         [Fact]
