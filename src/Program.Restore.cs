@@ -37,7 +37,7 @@ namespace MiveTor
 			{
 				// This probe connection only tests reachability and is closed in the finally
 				// block. The restore opens its own connection later.
-				connection = new SqlConnection(DBConnenctionString);
+				connection = new SqlConnection(DBConnectionString);
 				connection.Open();
 				existsSQLEngine = true;
 				// ChangeDatabase throws when HPLDB does not exist or cannot be entered. Every such
@@ -112,7 +112,7 @@ namespace MiveTor
 				// file ReadLine returns null, which matches no case and lands in default.
 				reader = new StreamReader(fileName);
 				string line = reader.ReadLine();
-				connection = new SqlConnection(DBConnenctionString);
+				connection = new SqlConnection(DBConnectionString);
 				connection.Open();
 				// CREATE_DB runs on the server's default database. It must run before
 				// ChangeDatabase, since HPLDB has to exist before it can be entered.
@@ -1208,7 +1208,7 @@ namespace MiveTor
 		private static void DeleteDatabase()
 		{
 			SqlConnection.ClearAllPools();
-			using (SqlConnection connection = new SqlConnection(DBConnenctionString))
+			using (SqlConnection connection = new SqlConnection(DBConnectionString))
 			{
 				connection.Open();
 				new SqlCommand("DROP DATABASE IF EXISTS HPLDB;", connection).ExecuteNonQuery();

@@ -10,7 +10,7 @@ namespace MiveTor
         // The outcome of the job that ran, shown by Main when it holds text.
         private static string MessageToShow = "";
         // The server that holds HPLDB, from the HPLDB connection string in App.config.
-        private static string DBConnenctionString = ConfigurationManager.ConnectionStrings["HPLDB"].ConnectionString;
+        private static string DBConnectionString = ConfigurationManager.ConnectionStrings["HPLDB"].ConnectionString;
 
         /// <summary>
         /// The start: the first argument picks the job, upgrade or restore.
@@ -32,7 +32,7 @@ namespace MiveTor
         /// <summary>
         /// Brings the HPLDB database from its stored schema version up to 26.0. It reports the
         /// outcome only through MessageToShow: it has no return value and throws nothing for a
-        /// SqlException. It assumes DBConnenctionString reaches a server where HPLDB exists and
+        /// SqlException. It assumes DBConnectionString reaches a server where HPLDB exists and
         /// tblSystemSetups has a DATABASE_VERSION row.
         /// </summary>
         private static void UpgradeDatabase() 
@@ -45,7 +45,7 @@ namespace MiveTor
             MessageToShow = "Upgrading Holiday Manager database...";
             try
             {
-                Cn = new SqlConnection(DBConnenctionString);
+                Cn = new SqlConnection(DBConnectionString);
                 // A server that cannot be reached surfaces here as a SqlException and ends in the
                 // failure message, before the version is read.
                 Cn.Open();

@@ -38,9 +38,9 @@ namespace MiveTor.Tests
         public static void RunUnreachable(string method)
         {
             var closed = new SqlConnectionStringBuilder(Server) { DataSource = "localhost,1", ConnectTimeout = 2 };
-            Field("DBConnenctionString").SetValue(null, closed.ConnectionString);
+            Field("DBConnectionString").SetValue(null, closed.ConnectionString);
             try { Run(method); }
-            finally { Field("DBConnenctionString").SetValue(null, Server); }
+            finally { Field("DBConnectionString").SetValue(null, Server); }
         }
 
         public static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
